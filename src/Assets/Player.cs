@@ -18,8 +18,7 @@ public class Player : MonoBehaviour
     {
         Vector3 Mouseposition = Input.mousePosition;
         Mouseposition.z = 20f;
-        Vector3 Playerpotition = Camera.main.ScreenToWorldPoint(Mouseposition);
-        transform.position = Playerpotition;
+        transform.position = Camera.main.ScreenToWorldPoint(Mouseposition);
 
     }
 
