@@ -12,9 +12,9 @@ public class Button : MonoBehaviour
     {
 
     }
-    public void ConversionScene(string s)
+    public void ConversionScene(string sceneName)
     {
-        Application.LoadLevel(s);
+        Application.LoadLevel(sceneName);
        
     }
 }
